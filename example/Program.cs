@@ -26,7 +26,8 @@ namespace ReportExample
 
             Console.WriteLine("Offline items:");
             foreach (server_availability item in ReportMapper.GetOfflineServer())
-                Console.WriteLine("  run {0}: {1} = {2}", item.monitoring_id, item.server_type, item.server_status);
+                Console.WriteLine("  {0} on {1:yyyy-MM-dd}: {2} = {3}",
+                    item.server_monitoring.hostname, item.server_monitoring.monitoring_date, item.server_type, item.server_status);
         }
     }
 }

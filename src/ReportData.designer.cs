@@ -293,10 +293,6 @@ namespace ReportDataAccess
 			{
 				if ((this._id != value))
 				{
-					if (this._server_monitoring.HasLoadedOrAssignedValue)
-					{
-						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
-					}
 					this.OnidChanging(value);
 					this.SendPropertyChanging();
 					this._id = value;
@@ -317,6 +313,10 @@ namespace ReportDataAccess
 			{
 				if ((this._monitoring_id != value))
 				{
+					if (this._server_monitoring.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
 					this.Onmonitoring_idChanging(value);
 					this.SendPropertyChanging();
 					this._monitoring_id = value;
@@ -366,7 +366,7 @@ namespace ReportDataAccess
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="server_monitoring_system_information", Storage="_server_monitoring", ThisKey="id", OtherKey="monitoring_id", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="server_monitoring_system_information", Storage="_server_monitoring", ThisKey="monitoring_id", OtherKey="monitoring_id", IsForeignKey=true)]
 		public server_monitoring server_monitoring
 		{
 			get
@@ -389,11 +389,11 @@ namespace ReportDataAccess
 					if ((value != null))
 					{
 						value.system_information = this;
-						this._id = value.monitoring_id;
+						this._monitoring_id = value.monitoring_id;
 					}
 					else
 					{
-						this._id = default(int);
+						this._monitoring_id = default(Nullable<int>);
 					}
 					this.SendPropertyChanged("server_monitoring");
 				}
@@ -575,7 +575,7 @@ namespace ReportDataAccess
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="server_monitoring_system_information", Storage="_system_information", ThisKey="monitoring_id", OtherKey="id", IsUnique=true, IsForeignKey=false)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="server_monitoring_system_information", Storage="_system_information", ThisKey="monitoring_id", OtherKey="monitoring_id", IsUnique=true, IsForeignKey=false)]
 		public system_information system_information
 		{
 			get

@@ -59,9 +59,8 @@ namespace ReportDataAccess
                     //Create the sm object for the monitoring_date.
                     server_monitoring sm = new server_monitoring();
 
-                    // Only monitoring_date is read into sm, which is declared outside the loop.
-                    // The records added below never get a server_monitoring, so callers of this
-                    // method see it unset.
+                    // A new sm is built for each row, with the run's date, hostname and
+                    // monitoring_id, and attached to the record added for that row.
                     using (MySqlDataReader reader = command.ExecuteReader())
                     {
 
@@ -70,12 +69,18 @@ namespace ReportDataAccess
                         {
                             // The cast throws if monitoring_date is NULL. The catch then returns
                             // only the rows added before that row.
-                            sm.monitoring_date = (DateTime)reader["monitoring_date"];
+                            sm = new server_monitoring
+                            {
+                                monitoring_date = (DateTime)reader["monitoring_date"],
+                                hostname = reader["hostname"].ToString(),
+                                monitoring_id = Convert.ToInt32(reader["monitoring_id"])
+                            };
 
 
                             //Add to the list         
                             server.Add(new server_availability
                             {
+                                server_monitoring = sm,
                                 id = Convert.ToInt32(reader["id"]),
                                 monitoring_id = Convert.ToInt32(reader["monitoring_id"]),
                                 server_status = reader["item_value"].ToString(),
@@ -275,8 +280,8 @@ namespace ReportDataAccess
             //The list of objects to be returned
             List<server_availability> server = new List<server_availability>();
 
-            // Like GetOfflineServer, this method fills only the availability fields.
-            // server_monitoring on each result is left unset.
+            // Like GetOfflineServer, this method gives each result its own server_monitoring,
+            // with the run's date and hostname.
             try
             {
 
@@ -314,8 +319,7 @@ namespace ReportDataAccess
                     //Create the sm object for the monitoring_date.
                     server_monitoring sm = new server_monitoring();
 
-                    // sm is overwritten on each row, so after the loop it holds only the last
-                    // row's date.
+                    // sm is built anew on each row, so each record keeps its own run's date.
                     using (MySqlDataReader reader = command.ExecuteReader())
                     {
 
@@ -324,12 +328,18 @@ namespace ReportDataAccess
                         {
                             // A NULL monitoring_date throws here. Rows already added are still
                             // returned.
-                            sm.monitoring_date = (DateTime)reader["monitoring_date"];
+                            sm = new server_monitoring
+                            {
+                                monitoring_date = (DateTime)reader["monitoring_date"],
+                                hostname = reader["hostname"].ToString(),
+                                monitoring_id = Convert.ToInt32(reader["monitoring_id"])
+                            };
 
 
                             //Add to the list         
                             server.Add(new server_availability
                             {
+                                server_monitoring = sm,
                                 id = Convert.ToInt32(reader["id"]),
                                 monitoring_id = Convert.ToInt32(reader["monitoring_id"]),
                                 server_status = reader["item_value"].ToString(),
@@ -450,7 +460,7 @@ namespace ReportDataAccess
             List<server_availability> server = new List<server_availability>();
 
             // This method returns offline rows for one date and a time window. Like the other
-            // offline methods, it leaves server_monitoring unset on each record.
+            // offline methods, it attaches each record's server_monitoring.
             try
             {
 
@@ -488,7 +498,7 @@ namespace ReportDataAccess
                     //Create the sm object for the monitoring_date.
                     server_monitoring sm = new server_monitoring();
 
-                    // sm is reassigned each row and is not attached to the results.
+                    // sm is built anew for each row and attached to its record.
                     using (MySqlDataReader reader = command.ExecuteReader())
                     {
 
@@ -497,12 +507,18 @@ namespace ReportDataAccess
                         {
                             // This cast throws on NULL, and the catch below then returns the
                             // partial list.
-                            sm.monitoring_date = (DateTime)reader["monitoring_date"];
+                            sm = new server_monitoring
+                            {
+                                monitoring_date = (DateTime)reader["monitoring_date"],
+                                hostname = reader["hostname"].ToString(),
+                                monitoring_id = Convert.ToInt32(reader["monitoring_id"])
+                            };
 
 
                             //Add to the list         
                             server.Add(new server_availability
                             {
+                                server_monitoring = sm,
                                 id = Convert.ToInt32(reader["id"]),
                                 monitoring_id = Convert.ToInt32(reader["monitoring_id"]),
                                 server_status = reader["item_value"].ToString(),

@@ -62,13 +62,6 @@ namespace ReportDataAccess.Tests
                 a.server_monitoring.monitoring_date, a.server_type, a.server_status)).OrderBy(s => s).ToArray();
         }
 
-        // Offline items carry no monitoring run, so the run is named by its monitoring_id.
-        static string[] ByRunId(List<server_availability> items, Dictionary<int, string> hosts)
-        {
-            return items.Select(a => string.Format("{0} {1}={2}", hosts[a.monitoring_id.Value], a.server_type,
-                a.server_status)).OrderBy(s => s).ToArray();
-        }
-
         static string[] Hosts(List<server_monitoring> runs)
         {
             return runs.Select(m => m.hostname).OrderBy(s => s).ToArray();
@@ -93,14 +86,14 @@ namespace ReportDataAccess.Tests
         public void OfflineItems()
         {
             Seed();
-            Dictionary<int, string> hosts = ReportMapper.GetMonitoringServer().ToDictionary(m => m.monitoring_id, m => m.hostname);
 
-            Assert.Equal(new[] { "alpha db_status=off", "beta db_status=off", "delta db_status=off", "gamma db_status=off" },
-                ByRunId(ReportMapper.GetOfflineServer(), hosts));
-            Assert.Equal(new[] { "alpha db_status=off", "beta db_status=off", "gamma db_status=off" },
-                ByRunId(ReportMapper.GetOfflineServerByDate("2026-03-01", "2026-03-05"), hosts));
-            Assert.Equal(new[] { "beta db_status=off" },
-                ByRunId(ReportMapper.GetOfflineServerByTime("2026-03-05", "11:00:00", "12:00:00"), hosts));
+            Assert.Equal(new[] { "alpha 2026-03-01 db_status=off", "beta 2026-03-05 db_status=off", "delta 2026-04-02 db_status=off",
+                "gamma 2026-03-05 db_status=off" },
+                WithRun(ReportMapper.GetOfflineServer()));
+            Assert.Equal(new[] { "alpha 2026-03-01 db_status=off", "beta 2026-03-05 db_status=off", "gamma 2026-03-05 db_status=off" },
+                WithRun(ReportMapper.GetOfflineServerByDate("2026-03-01", "2026-03-05")));
+            Assert.Equal(new[] { "beta 2026-03-05 db_status=off" },
+                WithRun(ReportMapper.GetOfflineServerByTime("2026-03-05", "11:00:00", "12:00:00")));
         }
 
         [Fact]

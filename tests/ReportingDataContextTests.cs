@@ -28,7 +28,7 @@ namespace ReportDataAccess.Tests
             using (MySqlConnection connection = new MySqlConnection(builder.ConnectionString))
             {
                 connection.Open();
-                Execute(connection, "DELETE FROM server_monitoring; DELETE FROM server_availability");
+                Execute(connection, "TRUNCATE server_monitoring; DELETE FROM server_availability; TRUNCATE system_information");
                 string insertRun = "INSERT INTO server_monitoring (server_id, monitoring_date, monitoring_time, hostname) VALUES (7, '2026-03-01', '10:00:00', @p0)";
                 string insertItem = "INSERT INTO server_availability (monitoring_id, server_type, server_status) VALUES (@p0, @p1, @p2)";
                 int alpha = Execute(connection, insertRun, "alpha");
@@ -36,6 +36,9 @@ namespace ReportDataAccess.Tests
                 Execute(connection, insertItem, alpha, "web", "on");
                 Execute(connection, insertItem, alpha, "db", "off");
                 Execute(connection, insertItem, beta, "web", "off");
+                // Each row's id is the other run's monitoring_id.
+                Execute(connection, "INSERT INTO system_information (monitoring_id, item_name, item_value) VALUES (@p0, 'os', 'Other'), (@p1, 'os', 'Debian')",
+                    beta, alpha);
                 Execute(connection, "SET sql_mode='MSSQL'");
 
                 using (ReportingDataContext context = new ReportingDataContext(connection))
@@ -45,6 +48,11 @@ namespace ReportDataAccess.Tests
                     Assert.Equal(alpha, run.monitoring_id);
                     Assert.Equal(new[] { "db=off", "web=on" },
                         run.server_availabilities.Select(a => a.server_type + "=" + a.server_status).OrderBy(s => s));
+                    Assert.Equal("Debian", run.system_information.item_value);
+
+                    system_information info = new system_information { id = 9 };
+                    info.server_monitoring = run;
+                    Assert.Equal(new int?[] { 9, alpha }, new int?[] { info.id, info.monitoring_id });
                 }
             }
         }
