@@ -56,9 +56,6 @@ namespace ReportDataAccess
                     //Open the connection
                     connection.Open();
 
-                    //Create the sm object for the monitoring_date.
-                    server_monitoring sm = new server_monitoring();
-
                     // A new sm is built for each row, with the run's date, hostname and
                     // monitoring_id, and attached to the record added for that row.
                     using (MySqlDataReader reader = command.ExecuteReader())
@@ -69,7 +66,7 @@ namespace ReportDataAccess
                         {
                             // The cast throws if monitoring_date is NULL. The catch then returns
                             // only the rows added before that row.
-                            sm = new server_monitoring
+                            server_monitoring sm = new server_monitoring
                             {
                                 monitoring_date = (DateTime)reader["monitoring_date"],
                                 hostname = reader["hostname"].ToString(),
@@ -316,9 +313,6 @@ namespace ReportDataAccess
                     //Open the connection
                     connection.Open();
 
-                    //Create the sm object for the monitoring_date.
-                    server_monitoring sm = new server_monitoring();
-
                     // sm is built anew on each row, so each record keeps its own run's date.
                     using (MySqlDataReader reader = command.ExecuteReader())
                     {
@@ -328,7 +322,7 @@ namespace ReportDataAccess
                         {
                             // A NULL monitoring_date throws here. Rows already added are still
                             // returned.
-                            sm = new server_monitoring
+                            server_monitoring sm = new server_monitoring
                             {
                                 monitoring_date = (DateTime)reader["monitoring_date"],
                                 hostname = reader["hostname"].ToString(),
@@ -495,9 +489,6 @@ namespace ReportDataAccess
                     //Open the connection
                     connection.Open();
 
-                    //Create the sm object for the monitoring_date.
-                    server_monitoring sm = new server_monitoring();
-
                     // sm is built anew for each row and attached to its record.
                     using (MySqlDataReader reader = command.ExecuteReader())
                     {
@@ -507,7 +498,7 @@ namespace ReportDataAccess
                         {
                             // This cast throws on NULL, and the catch below then returns the
                             // partial list.
-                            sm = new server_monitoring
+                            server_monitoring sm = new server_monitoring
                             {
                                 monitoring_date = (DateTime)reader["monitoring_date"],
                                 hostname = reader["hostname"].ToString(),
