@@ -89,7 +89,7 @@ namespace ReportDataAccess
                 }
 
                 //Catch the exception, but do not throw it.
-            } catch (Exception ex)
+            } catch (Exception)
             { }
 
             //Return the list
@@ -173,7 +173,7 @@ namespace ReportDataAccess
                 }
                 
                 //Catch the exception, but do not throw it.
-            } catch (Exception ex)
+            } catch (Exception)
             { }
 
             //Return the list
@@ -262,7 +262,7 @@ namespace ReportDataAccess
 
                 //Catch the exception, but do not throw it.
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
 
             //Return the list
@@ -346,7 +346,7 @@ namespace ReportDataAccess
 
                 //Catch the exception, but do not throw it.
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
 
             //Return the list
@@ -438,7 +438,7 @@ namespace ReportDataAccess
 
                 //Catch the exception, but do not throw it.
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
 
             //Return the list
@@ -522,7 +522,7 @@ namespace ReportDataAccess
 
                 //Catch the exception, but do not throw it.
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
 
             //Return the list
@@ -891,7 +891,7 @@ namespace ReportDataAccess
                 }
                 
                 //Catch the exception, but do not throw it.
-            } catch (Exception ex)
+            } catch (Exception)
             { }
 
             //Return the list
@@ -977,7 +977,7 @@ namespace ReportDataAccess
 
                 //Catch the exception, but do not throw it.
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
 
             //Return the list
